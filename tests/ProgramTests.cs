@@ -1,0 +1,32 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+public class ProgramTests
+{
+    // Runs a built program of the solution as a user does, with dotnet, and returns what it printed.
+    public static string Run(string dll, string args, string input = "")
+    {
+        var start = new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, dll)}\" {args}")
+        {
+            RedirectStandardInput = true,
+            RedirectStandardOutput = true,
+        };
+        using var process = Process.Start(start);
+        process.StandardInput.Write(input);
+        process.StandardInput.Close();
+        string output = process.StandardOutput.ReadToEnd();
+        process.WaitForExit();
+        return output;
+    }
+
+    [Fact]
+    public void MedianStepsOfAnEvenCount()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllLines(file, new[] { "1", "10", "2", "9" });
+        Assert.Equal("16", Run("Program.dll", $"\"{file}\""));
+        File.Delete(file);
+    }
+}
