@@ -41,7 +41,7 @@ namespace Task4
         
         public static void SayHello()
         {
-            PABCSystem.PABCSystem.Writeln("Hello World!");
+            PABCSystem.PABCSystem.writeln("Hello World!");
         }
 
         public static void Initialize()

@@ -113,5 +113,9 @@ namespace task4
         {
             str = "";
         }
+        
+        public static void q_assign__________________()
+        {
+        }
     }
 }
