@@ -42,3 +42,19 @@ public class NumberRecogniserTests
         Assert.EndsWith(end, ProgramTests.Run("task4.dll", "", input + "\n"));
     }
 }
+
+public class MainProgramTests
+{
+    [Fact]
+    public void InitializesOnceAndGreets()
+    {
+        Task4.Task4.Initialize();
+        Task4.Task4.Initialize();
+        Assert.Equal("ru", PABCSystem.PABCSystem.__CONFIG__["locale"]);
+        Assert.Equal("ru-RU", System.Globalization.CultureInfo.CurrentUICulture.Name);
+        var output = new StringWriter();
+        Console.SetOut(output);
+        Task4.Task4.SayHello();
+        Assert.Equal("Hello World!" + Environment.NewLine, output.ToString());
+    }
+}
