@@ -48,7 +48,7 @@ namespace PABCSystem
             return new HashSet<object>(elements);
         }
 
-        // An element is a single value, or a Diapason whose object bounds both belong to the set.
+        // An element is a single value, or a Diapason: every value from its object bounds, both included.
         public static bool InSet(object value, HashSet<object> set)
         {
             var order = Comparer<object>.Default;
