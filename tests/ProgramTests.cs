@@ -25,9 +25,15 @@ public class ProgramTests
     public void MedianStepsOfAnEvenCount()
     {
         string file = Path.GetTempFileName();
-        File.WriteAllLines(file, new[] { "1", "10", "2", "9" });
-        Assert.Equal("16", Run("Program.dll", $"\"{file}\""));
-        File.Delete(file);
+        try
+        {
+            File.WriteAllLines(file, new[] { "1", "10", "2", "9" });
+            Assert.Equal("16", Run("Program.dll", $"\"{file}\""));
+        }
+        finally
+        {
+            File.Delete(file);
+        }
     }
 }
 
@@ -53,8 +59,16 @@ public class MainProgramTests
         Assert.Equal("ru", PABCSystem.PABCSystem.__CONFIG__["locale"]);
         Assert.Equal("ru-RU", System.Globalization.CultureInfo.CurrentUICulture.Name);
         var output = new StringWriter();
+        var console = Console.Out;
         Console.SetOut(output);
-        Task4.Task4.SayHello();
+        try
+        {
+            Task4.Task4.SayHello();
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
         Assert.Equal("Hello World!" + Environment.NewLine, output.ToString());
     }
 }
