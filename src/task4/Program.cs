@@ -58,8 +58,8 @@ namespace task4
                 NextCh();
             }
             
-            // The first digit must be 1 to 9. Any other character is accepted only if '!' follows
-            // it at once, so "0!" gives 0 and "-0!" gives "-0".
+            // The first digit must be 1 to 9, or 0 with '!' following it at once, so "0!" gives 0
+            // and "-0!" gives "-0". Any other first character is an error.
             Array.Resize(ref j, 1);
             j[0] = CreateObjDiapason('1', '9');
             if (InSet(ch, CreateSet(j))) {
@@ -68,6 +68,7 @@ namespace task4
             }
             else {
                 char first = ch;
+                if (first != '0') error();
                 NextCh();
                 if (ch == '!') 
                     str = str + first.ToString();
