@@ -43,7 +43,7 @@ public class NumberRecogniserTests
     [InlineData("-45!", "\nРаспознано целое число -45\n")]
     [InlineData("12a!", "\n  ^\nОшибка в символе a. Целое число не может начинаться с нуля\n")]
     [InlineData("a!", "\n^\nОшибка в символе a. Целое число не может начинаться с нуля\n")]
-    [InlineData("012!", "\n ^\nОшибка в символе 1. Целое число не может начинаться с нуля\n")]
+    [InlineData("012!", "\n^\nОшибка в символе 0. Целое число не может начинаться с нуля\n")]
     public void RecognisesOrPointsAtTheError(string input, string end)
     {
         Assert.EndsWith(end, ProgramTests.Run("task4.dll", "", input + "\n"));

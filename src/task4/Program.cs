@@ -72,8 +72,15 @@ namespace task4
                 NextCh();
                 if (ch == '!') 
                     str = str + first.ToString();
-                else 
+                else {
+                    // A digit after a leading zero makes the zero the offending character, so the caret
+                    // and the message name the zero.
+                    if (char.IsDigit(ch)) {
+                        ch = first;
+                        pos = pos - 1;
+                    }
                     error();
+                }
             }
             
             // Digits, zero included, are appended until the first non-digit.
