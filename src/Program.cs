@@ -1,8 +1,8 @@
 internal class Program
 {
-  private static void Main(string[] ars)
+  private static void Main(string[] args)
   {
-   string[] dataS = System.IO.File.ReadAllLines(ars[0]);
+   string[] dataS = System.IO.File.ReadAllLines(args[0]);
    int[] data = new int[dataS.Length];
    for (int i = 0; i < dataS.Length; i++)
    {
