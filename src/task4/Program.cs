@@ -111,8 +111,8 @@ namespace task4
             if (!q) {
                 q = true;
                 PABCSystem.PABCSystem.IsConsoleApplication = true;
-                PABCSystem.PABCSystem.__CONFIG__.Add("locale",(object)("ru"));
-                PABCSystem.PABCSystem.__CONFIG__.Add("full_locale",(object)("ru-RU"));
+                PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
+                PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
                 q_assign__________________();
             }
         }
