@@ -13,8 +13,6 @@ namespace PABCSystem
         
         public Diapason(int _low, int _high) : this()
         {
-            Diapason a = default(Diapason);
-            a.q_preinit__________();
             q_preinit__________();
             this.low = _low;
             this.high = _high;
@@ -25,8 +23,6 @@ namespace PABCSystem
         /// </summary>
         public Diapason(object _low, object _high) : this()
         {
-            Diapason a = default(Diapason);
-            a.q_preinit__________();
             q_preinit__________();
             this.clow = _low;
             this.chigh = _high;
