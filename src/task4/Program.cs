@@ -10,10 +10,10 @@ namespace task4
         public static int pos;
         public static string str;
         public static object[] d;
-        public static object[] e;
+        public static object[] errorArgs;
         public static object[] g;
-        public static object[] h;
-        public static object[] j;
+        public static object[] signs;
+        public static object[] firstDigits;
         public static object[] k;
         public static object[] l;
         public static object[] m;
@@ -30,9 +30,9 @@ namespace task4
         {
             // The caret is right-aligned to width pos, so it lands under the offending character.
             writeln(FormatValue('^', pos));
-            Array.Resize(ref e, 1);
-            e[0] = ch;
-            WritelnFormat("Ошибка в символе {0}. Целое число не может начинаться с нуля", e);
+            Array.Resize(ref errorArgs, 1);
+            errorArgs[0] = ch;
+            WritelnFormat("Ошибка в символе {0}. Целое число не может начинаться с нуля", errorArgs);
             // Halt ends the program, so callers never continue after an error.
             Halt();
         }
@@ -50,19 +50,19 @@ namespace task4
             writeln("Введите строковое представление числа (оканчивающееся символом !):");
             NextCh();
             // An optional leading sign is copied into str; at most one is accepted.
-            Array.Resize(ref h, 2);
-            h[0] = '+';
-            h[1] = '-';
-            if (InSet(ch, CreateSet(h))) {
+            Array.Resize(ref signs, 2);
+            signs[0] = '+';
+            signs[1] = '-';
+            if (InSet(ch, CreateSet(signs))) {
                 str = str + ch.ToString();
                 NextCh();
             }
             
             // The first digit must be 1 to 9, or 0 with '!' following it at once, so "0!" gives 0
             // and "-0!" gives "-0". Any other first character is an error.
-            Array.Resize(ref j, 1);
-            j[0] = CreateObjDiapason('1', '9');
-            if (InSet(ch, CreateSet(j))) {
+            Array.Resize(ref firstDigits, 1);
+            firstDigits[0] = CreateObjDiapason('1', '9');
+            if (InSet(ch, CreateSet(firstDigits))) {
                 str = str + ch.ToString();
                 NextCh();
             }
